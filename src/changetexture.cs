@@ -22,7 +22,7 @@ public class changetexture : MonoBehaviour {
 	void Update () {
 		
 		
-		// While RandomNumbers is 1 from the last tap, this adds one every frame without wrapping.
+		// While RandomNumbers is 1 from the last tap, this adds one every frame, wrapped as a tap wraps it.
 		if (Input.GetMouseButtonDown(0))
 		{
 			
@@ -40,6 +40,7 @@ public class changetexture : MonoBehaviour {
 			Debug.Log ("CurrentTexture");
 			
 			CurrentTexture ++;
+			CurrentTexture = CurrentTexture % textures.Length;
 		}
 	}
 }
