@@ -4,10 +4,6 @@ using UnityEngine.Advertisements;
 
 public class unityads : MonoBehaviour {
 
-	public unityads()
-	{
-		
-	}
 	void Start()
 	{
 		Advertisement.Initialize ( "YOUR_UNITY_ADS_GAME_ID" , false);
